@@ -13,7 +13,7 @@ namespace FENBEVO.IDBCommon
         /// </summary>
         public static BimReview ToBimReview(this IssueModel im)
         {
-            BimReview bimReview = im.BimReviewPart;
+            BimReview bimReview = (BimReview)im.BimReviewPart;
 
             bimReview.StandardCode = im.StandardEntry;
             bimReview.ReviewType = ReviewType.Auto;
