@@ -19,6 +19,7 @@ namespace FENBEVO.IDBCommon
             // Replaces any previous result on each call; obj must be an IssueResult, since any
             // other type gives null and the IssueList access throws.
             _result.ItemList.AddRange(issueResult.IssueList.Select(c => c.ToBimReview()));
+            _result.Errors.AddRange(issueResult.Errors);
         }
 
         public void OutputResult(string outputPath)
@@ -56,9 +57,8 @@ namespace FENBEVO.IDBCommon
 
         private string GetOutJson(BimReview bimReview)
         {
-            // The JSON is assembled by hand, so values are inserted without escaping; a quote or
-            // backslash in the comment or standard code makes the text unparseable in
-            // OutputResult.
+            // The JSON is assembled by hand; string values are written as escaped JSON literals so
+            // that OutputResult can parse the text back.
             string json = "{";
 
             // Enum fields are written as their numbers in quotes, so Problem Compulsory becomes
@@ -70,9 +70,9 @@ namespace FENBEVO.IDBCommon
             + ","
             + "\"compulsory\":" + "\"" + ((int)bimReview.Compulsory).ToString() + "\""
             + ","
-            + "\"comment\":" + "\"" + bimReview.Comment + "\""
+            + "\"comment\":" + JsonConvert.ToString(bimReview.Comment)
             + ","
-            + "\"standardCode\":" + "\"" + bimReview.StandardCode + "\""
+            + "\"standardCode\":" + JsonConvert.ToString(bimReview.StandardCode)
             + ",";
 
             json += "\"componentAnnotations\":[";
@@ -83,11 +83,11 @@ namespace FENBEVO.IDBCommon
                 json += "{";
 
                 // Null fields become JSON null rather than an empty string.
-                string idStr = cpa.Id != null ? ("\"" + cpa.Id.ToString() + "\"") : "null";
+                string idStr = cpa.Id != null ? JsonConvert.ToString(cpa.Id) : "null";
                 json += "\"id\":" + idStr + ",";
-                string typeStr = cpa.Type != null ? ("\"" + cpa.Type.ToString() + "\"") : "null";
+                string typeStr = cpa.Type != null ? JsonConvert.ToString(cpa.Type) : "null";
                 json += "\"type\":" + typeStr + ",";
-                string storeyStr = cpa.Storey != null ? ("\"" + cpa.Storey.ToString() + "\"") : "null";
+                string storeyStr = cpa.Storey != null ? JsonConvert.ToString(cpa.Storey) : "null";
                 json += "\"storey\":" + storeyStr;
 
                 json += "}";
