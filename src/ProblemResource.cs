@@ -20,16 +20,14 @@ namespace FENBEVO.IDBCommon
         };
 
         /// <summary>
-        /// Reverse lookup for problem type names. These keys use ASCII parentheses, while
-        /// ProblemContent uses full-width ones, so a value from ProblemContent will not be found
-        /// here for the two general clause types.
+        /// Reverse lookup for problem type names.
         /// </summary>
         public static Dictionary<string, ProblemType> ProblemTypeResource = new Dictionary<string, ProblemType>()
         {
             { "政策法规" , ProblemType.Policy }  ,
             {  "强制性条文" , ProblemType.Compulsory } ,
-            { "一般性条文(未列入审查要点)" , ProblemType.NormalWithoutAudit  },
-            { "一般性条文(列入审查要点)" , ProblemType.NormalWithAudit  }
+            { "一般性条文（未列入审查要点）" , ProblemType.NormalWithoutAudit  },
+            { "一般性条文（列入审查要点）" , ProblemType.NormalWithAudit  }
         };
     }
 }
