@@ -45,7 +45,6 @@ namespace FENBEVO.IDBCommon
         /// <summary>
         /// 问题ID
         /// </summary>
-        [JsonIgnore]
         [JsonProperty("issueId")]
         public string Id { get; set; }
 

@@ -42,6 +42,7 @@ namespace FENBEVO.IDBCommon.Tests
 
             JObject json = JObject.Parse(File.ReadAllText(Path.Combine(folder, "issues.json")));
             Assert.Equal("PROCESSING", (string)json["status"]);
+            Assert.Equal(result.IssueList[0].Id, (string)json["issueList"][0]["issueId"]);
             Assert.Equal("墙厚不足", (string)json["issueList"][0]["issueCases"][0]["description"]);
             JArray errors = JArray.Parse(File.ReadAllText(Path.Combine(folder, "issues_exceptions.dump")));
             Assert.Equal("读取失败", (string)errors[0]["message"]);
