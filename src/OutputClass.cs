@@ -41,7 +41,7 @@ namespace FENBEVO.IDBCommon
             // is "out_exceptions.dump".
             OutputErrors(outputPath);
             // Echoes the same array to the console without indentation.
-            System.Console.WriteLine(Newtonsoft.Json.JsonConvert.SerializeObject(outputs));
+            System.Console.WriteLine(JsonConvert.SerializeObject(outputs));
         }
 
         private void OutputErrors(string outputPath)
@@ -144,9 +144,7 @@ namespace FENBEVO.IDBCommon
             get
             {
                 // A new settings object is made on each get.
-                JsonSerializerSettings d =
-                    new JsonSerializerSettings { ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver() };
-                return d;
+                return new JsonSerializerSettings { ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver() };
             }
         }
     }
